@@ -1,9 +1,6 @@
 namespace AxVCProX
 {
-    using System.Drawing.Design;
-    using System.Resources;
     using System.Runtime.InteropServices;
-    using System.Security.Permissions;
     using System.Windows.Forms;
     using VCProX;
 

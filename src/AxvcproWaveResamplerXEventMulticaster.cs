@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AxHost = System.Windows.Forms.AxHost;
 using System.Runtime.InteropServices;
 
 namespace AxVCProX
