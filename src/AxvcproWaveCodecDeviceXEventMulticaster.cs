@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace AxVCProX
 {
 	//============================================================================
-	// TARGET CLASS: vcproWaveCodecDeviceXEventMulticaster- handles all event notification methods that fire on behalf of vcproWaveCodecDeviceX.
+	// Handles all event notification methods that fire on behalf of vcproWaveCodecDeviceX.
 
 	[ClassInterface(ClassInterfaceType.None)]
 	public class AxvcproWaveCodecDeviceXEventMulticaster : VCProX.IvcproBaseEvents
